@@ -44,7 +44,7 @@ namespace ClassTraitementsEcran
                         if (Params[x].Value != null)
                         {
                             if (_ModeDebug)
-                                MessageBox.Show("Ecriture de la variable " + ((VariableDC)Params[x]).Name + "( value : " + Params[x].Value.ToString() + ") dans " + ((VariableDC)Resultats[x]).Name);
+                                MessageBox.Show("Ecriture de la variable " + ((VariableDC)Params[x]).Name + "( value : " + Params[x].Value + ") dans " + ((VariableDC)Resultats[x]).Name);
 
                             // Sources and targets are paired by position: Params[x] is copied into
                             // Resultats[x].
